@@ -1,5 +1,6 @@
 namespace PC_Launcher
 {
+    using System.Numerics;
     using XInputDotNetPure;
 
     /// <summary>
