@@ -1,0 +1,31 @@
+#!/usr/bin/env bash
+# Installs what is missing (Debian packages, NuGet restore), builds the launcher, the stand-ins
+# and the tests, and runs every test under Xvfb. Exits non-zero if any step or test fails.
+set -euo pipefail
+cd "$(dirname "$0")"
+
+need=()
+for pkg in mono-devel xvfb xauth libgdiplus gcc libx11-dev; do
+  dpkg -s "$pkg" >/dev/null 2>&1 || need+=("$pkg")
+done
+if [ ${#need[@]} -gt 0 ]; then
+  apt-get update
+  DEBIAN_FRONTEND=noninteractive apt-get install -y "${need[@]}"
+fi
+
+dotnet build tests/PC_Launcher.Tests/PC_Launcher.Tests.csproj
+
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+run=(env MONO_IOMAP=all mono "$runner" tests/PC_Launcher.Tests/bin/Debug/net48/PC_Launcher.Tests.dll -parallel none)
+[ -n "${DISPLAY:-}" ] || run=(xvfb-run -a "${run[@]}")
+
+status=0
+"${run[@]}" 2>&1 | tee /tmp/launcher-tests.log || status=$?
+summary=$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+' /tmp/launcher-tests.log | tail -n 1)
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<< "$summary")
+errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<< "$summary")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<< "$summary")
+skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<< "$summary")
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+exit $status
