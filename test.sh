@@ -14,10 +14,13 @@ if [ ${#need[@]} -gt 0 ]; then
 fi
 
 dotnet build tests/PC_Launcher.Tests/PC_Launcher.Tests.csproj
+# The GetKeyState stand-in, beside the launcher's exe and the tests' copy of it.
+gcc -shared -fPIC -o src/PC_Launcher/bin/Debug/net48/libUser32.so stubs/User32/GetKeyState.c -lX11
+cp src/PC_Launcher/bin/Debug/net48/libUser32.so tests/PC_Launcher.Tests/bin/Debug/net48/
 
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-run=(env MONO_IOMAP=all mono "$runner" tests/PC_Launcher.Tests/bin/Debug/net48/PC_Launcher.Tests.dll -parallel none)
+run=(timeout 900 env MONO_IOMAP=all mono "$runner" tests/PC_Launcher.Tests/bin/Debug/net48/PC_Launcher.Tests.dll -parallel none -noshadow)
 [ -n "${DISPLAY:-}" ] || run=(xvfb-run -a "${run[@]}")
 
 status=0

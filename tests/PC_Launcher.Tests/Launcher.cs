@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using PC_Launcher;
 using Xunit;
 
@@ -21,6 +23,7 @@ namespace PC_Launcher.Tests
         public readonly MainForm Form;
         public readonly List<string> Messages = new List<string>();
         readonly Timer Watch = new Timer { Interval = 20 };
+        Action<Form> DialogInput;
 
         public Launcher(Action<string> prepare = null)
         {
@@ -30,7 +33,7 @@ namespace PC_Launcher.Tests
             Form = new MainForm();
             Set("RootPath", Root + "/");
             Set("PrefFile", Pref);
-            Watch.Tick += CloseMessageBoxes;
+            Watch.Tick += Watch_Tick;
             Watch.Start();
             Form.Show();
             Application.DoEvents();
@@ -55,9 +58,33 @@ namespace PC_Launcher.Tests
         /// </summary>
         public void Click(string control)
         {
-            Control c = Get<Control>(control);
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+            Click(Get<Control>(control));
+        }
+
+        public static void Click(Control control)
+        {
+            Raise(control, "OnClick", EventArgs.Empty);
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Calls a control's protected On... method, as its window does when the input arrives.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// Clicks a binding box and hands the capture dialog that opens to input.
+        /// </summary>
+        public void Capture(TextBoxBinding binding, Action<Form> input)
+        {
+            // TextBox_Click ignores clicks within 250 ms of the last binding change.
+            Thread.Sleep(300);
+            DialogInput = input;
+            Click(binding.MyTextBox);
+            Assert.Null(DialogInput);
         }
 
         public static Command Command(string text)
@@ -73,10 +100,16 @@ namespace PC_Launcher.Tests
             return new System.Resources.ResourceManager("PC_Launcher.LocalizationRes", typeof(MainForm).Assembly).GetString(name);
         }
 
-        void CloseMessageBoxes(object sender, EventArgs e)
+        void Watch_Tick(object sender, EventArgs e)
         {
             foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
             {
+                if (open is ControlInputForm && open.Visible && DialogInput != null)
+                {
+                    Action<Form> input = DialogInput;
+                    DialogInput = null;
+                    input(open);
+                }
                 FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null && open.Visible)
                 {
