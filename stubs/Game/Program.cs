@@ -9,7 +9,9 @@ namespace Game
     {
         static void Main(string[] args)
         {
-            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "launched.txt");
+            // Started under Mono by a path with backslashes, the exe's location keeps them.
+            string exe = typeof(Program).Assembly.Location.Replace('\\', Path.DirectorySeparatorChar);
+            string log = Path.Combine(Path.GetDirectoryName(exe), "launched.txt");
             File.AppendAllText(log, string.Join(" ", args) + Environment.NewLine);
         }
     }
