@@ -190,7 +190,7 @@ namespace PC_Launcher
         {
 
             int j = 0;
-            int placmeentIndex = 0;
+            int placmeentIndex = -1;
 
             for (int i = 0; i < FileLines.Length; i++)
             {
@@ -209,6 +209,7 @@ namespace PC_Launcher
                     {
                         FileLines[i] = FormatBindingLine(command, bindings[j]);
                     }
+                    placmeentIndex = i;
                     j++;
                     if (j >= bindings.Count)
                         return;
@@ -218,17 +219,17 @@ namespace PC_Launcher
             List<string> copylines = new List<string>();
             copylines.AddRange(FileLines);
             
-            // Leftover bindings go right after the last [Engine.PlayerInput] line, so each one
-            // lands above the one added before it. An index of 0 appends them to the end instead.
+            // Leftover bindings go, in order, after the command's last line, or after the
+            // [Engine.PlayerInput] line when it has none. With neither they are appended at the end.
             for (int k = j; k < bindings.Count; k++)
             { 
-                if (placmeentIndex == 0)
+                if (placmeentIndex == -1)
                 {
                     copylines.Add(FormatBindingLine(command, bindings[k]));
                 }
                 else
                 {
-                    copylines.Insert(placmeentIndex + 1, FormatBindingLine(command, bindings[k]));
+                    copylines.Insert(++placmeentIndex, FormatBindingLine(command, bindings[k]));
                 }
              }
 

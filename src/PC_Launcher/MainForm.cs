@@ -44,6 +44,7 @@ namespace PC_Launcher
         public MainForm()
         {
             InitializeComponent();
+            this.cb_language.SelectedIndex = 0;
             // The parent of the launcher's folder; every game path below is built from it. The
             // doubled separators from later concatenation are accepted by Windows path handling.
             RootPath = Path.Combine(Application.StartupPath, "..//");
@@ -224,7 +225,7 @@ namespace PC_Launcher
                 {
                     // The last path segment is the folder name, which is also the name passed to
                     // the game as the conversion.
-                    String[] brokenTC = tc.Split('\\');
+                    String[] brokenTC = tc.Split('\\', '/');
                     if(brokenTC.Length > 0)
                         LB_TotalConv.Items.Add(brokenTC[brokenTC.Length - 1]);
                 }
@@ -441,7 +442,7 @@ namespace PC_Launcher
             catch
             {
                 MessageBox.Show(this, LocalizationRes.SaveError, LocalizationRes.GameName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-
+                return false;
             }
 
             return true;
@@ -607,9 +608,7 @@ namespace PC_Launcher
             {
                 try
                 {
-                    // The user text is prepended with no separator, so any text entered there
-                    // needs a trailing space.
-                    String args = TB_Command.Text + "-DirectLaunch";
+                    String args = TB_Command.Text + " -DirectLaunch";
 
                     if (LB_TotalConv.SelectedItem != null && LocalizationRes.GameName != LB_TotalConv.SelectedItem.ToString())
                     {

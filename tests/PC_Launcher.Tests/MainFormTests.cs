@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -207,23 +210,122 @@ namespace PC_Launcher.Tests
         }
 
         [Fact]
-        public void TotalConversions_AreListed_AndDeleteRemovesTheSelectedFolder()
+        public void TotalConversions_AreListedByFolderName_AndDeleteRemovesTheSelectedFolder()
         {
             using (var l = new Launcher())
             {
                 ListBox list = l.Get<ListBox>("LB_TotalConv");
-                Assert.Equal(3, list.Items.Count);
+                Assert.Equal(new[] { Launcher.Text("GameName"), "ArenaMod", "CastleSiege" }, list.Items.Cast<string>().OrderBy(name => name != Launcher.Text("GameName")).ThenBy(name => name));
                 Assert.Equal(Launcher.Text("GameName"), list.Items[0]);
 
                 list.SelectedIndex = 0;
                 l.Click("btn_Delete_TotalConv");
                 Assert.Equal(3, list.Items.Count);
 
-                list.SelectedIndex = 2;
+                list.SelectedItem = "CastleSiege";
                 l.Click("btn_Delete_TotalConv");
                 Assert.Equal(2, list.Items.Count);
+                Assert.DoesNotContain("CastleSiege", list.Items.Cast<string>());
                 Assert.False(Directory.Exists(Path.Combine(l.Root, "UDKGame/TotalConversion/CastleSiege")));
                 Assert.True(Directory.Exists(Path.Combine(l.Root, "UDKGame/TotalConversion/ArenaMod")));
+            }
+        }
+
+        static string Launched(Launcher l)
+        {
+            string log = Path.Combine(l.Root, "Binaries/Win32/launched.txt");
+            for (int wait = 0; wait < 100 && !File.Exists(log); wait++)
+                Thread.Sleep(100);
+            Thread.Sleep(200);
+            return File.Exists(log) ? File.ReadAllText(log).TrimEnd() : null;
+        }
+
+        static void AddGame(string root)
+        {
+            Directory.CreateDirectory(Path.Combine(root, "Binaries/Win32"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DungeonDefenders.exe"), Path.Combine(root, "Binaries/Win32/DungeonDefenders.exe"));
+        }
+
+        [Fact]
+        public void Launch_SavesAndStartsTheGameWithTheCommandLineAndConversion()
+        {
+            using (var l = new Launcher(AddGame))
+            {
+                l.Get<TextBox>("TB_Command").Text = "-windowed";
+                l.Get<ListBox>("LB_TotalConv").SelectedItem = "ArenaMod";
+                l.Get<RadioButton>("RB_Low").Checked = true;
+                l.Click("btn_Launch");
+                Assert.True(l.Form.IsDisposed);
+                Assert.Contains("GraphicsQualityMode=0", File.ReadAllLines(l.EngineIni));
+                Assert.Equal("-windowed -DirectLaunch -TotalConversion=ArenaMod", Launched(l));
+            }
+            using (var l = new Launcher(AddGame))
+            {
+                l.Get<ListBox>("LB_TotalConv").SelectedIndex = 0;
+                l.Click("btn_Launch");
+                Assert.Equal("-DirectLaunch", Launched(l));
+            }
+        }
+
+        [Fact]
+        public void AFailedSave_ReportsOnlyTheError_AndLaunchStartsNothing()
+        {
+            using (var l = new Launcher(AddGame))
+            {
+                Directory.Delete(Path.Combine(l.Root, "UDKGame/Config"), true);
+                l.Click("btn_Save");
+                Assert.Contains(Launcher.Text("SaveError"), l.Messages);
+                Assert.DoesNotContain(Launcher.Text("SaveSuccess"), l.Messages);
+
+                l.Click("btn_Launch");
+                Assert.False(l.Form.IsDisposed);
+                Assert.Null(Launched(l));
+            }
+        }
+
+        [Fact]
+        public void AddedKeys_AreWrittenInSlotOrderInsideThePlayerInputSection()
+        {
+            // The section header in the middle of the file, then as its first line.
+            foreach (bool headerFirst in new[] { false, true })
+            {
+                using (var l = new Launcher(root =>
+                {
+                    string ini = Path.Combine(root, "UDKGame/Config/UDKInput.ini");
+                    var lines = File.ReadAllLines(ini).Where(line => !line.Contains("Command=\"ShowMap\"")).ToList();
+                    if (headerFirst)
+                        lines = lines.SkipWhile(line => line != "[Engine.PlayerInput]").ToList();
+                    File.WriteAllLines(ini, lines);
+                }))
+                {
+                    Launcher.Command("Use").SecondaryBinding.AssignedKey = "F";
+                    Launcher.Command("ShowMap").PrimaryBinding.AssignedKey = "M";
+                    Launcher.Command("ShowMap").SecondaryBinding.AssignedKey = "N";
+                    l.Click("btn_Save");
+                    List<string> input = File.ReadAllLines(l.InputIni).ToList();
+                    int section = input.IndexOf("[Engine.PlayerInput]"), next = input.IndexOf("[Engine.Console]");
+                    int e = input.IndexOf("Bindings=(Name=\"E\",Command=\"Use\")"), f = input.IndexOf("Bindings=(Name=\"F\",Command=\"Use\")");
+                    int m = input.IndexOf("Bindings=(Name=\"M\",Command=\"ShowMap\")"), n = input.IndexOf("Bindings=(Name=\"N\",Command=\"ShowMap\")");
+                    Assert.True(section < e && e < f && f < next, string.Join("\n", input));
+                    Assert.True(section < m && m < n && n < next, string.Join("\n", input));
+                }
+            }
+        }
+
+        [Fact]
+        public void AnUnknownLanguage_StartsOnAuto_AndSaves()
+        {
+            using (var l = new Launcher(root =>
+            {
+                string ini = Path.Combine(root, "UDKGame/Config/UDKEngine.ini");
+                File.WriteAllLines(ini, File.ReadAllLines(ini).Where(line => !line.StartsWith("GameLanguageOverride")));
+            }))
+            {
+                Assert.Equal(0, l.Get<ComboBox>("cb_language").SelectedIndex);
+                Assert.Contains("GameLanguageOverride=AUTO", File.ReadAllLines(l.Pref));
+                l.Click("btn_Save");
+                Assert.Contains(Launcher.Text("SaveSuccess"), l.Messages);
+                Assert.Contains("GameLanguageOverride=AUTO", File.ReadAllLines(l.EngineIni));
             }
         }
 
