@@ -25,10 +25,6 @@ run=(timeout 900 env MONO_IOMAP=all mono "$runner" tests/PC_Launcher.Tests/bin/D
 
 status=0
 "${run[@]}" 2>&1 | tee /tmp/launcher-tests.log || status=$?
-summary=$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+' /tmp/launcher-tests.log | tail -n 1)
-total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<< "$summary")
-errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<< "$summary")
-failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<< "$summary")
-skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<< "$summary")
+read -r total errors failed skipped < <(sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' /tmp/launcher-tests.log | tail -n 1)
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
 exit $status

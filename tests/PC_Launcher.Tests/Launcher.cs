@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
-using PC_Launcher;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
