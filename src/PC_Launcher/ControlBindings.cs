@@ -57,13 +57,11 @@ namespace PC_Launcher
     public class TextBoxBinding
     {
         public Command MyCommand;
-        public bool bSecondary;
         public TextBox MyTextBox;
 
         public TextBoxBinding(Command command, bool secondary, TextBox textBox)
         {
             this.MyCommand = command;
-            this.bSecondary = secondary;
             this.MyTextBox = textBox;
         }
 
