@@ -69,7 +69,7 @@ namespace PC_Launcher {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The game's engine settings could not be read from UDKEngine.ini. The launcher will close..
+        ///   Looks up a localized string similar to The game's settings could not be read..
         /// </summary>
         internal static string EngineIniError {
             get {
