@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -156,13 +155,12 @@ namespace PC_Launcher.Tests
             using (var l = new Launcher())
             {
                 TextBox resX = l.Get<TextBox>("TB_Resx");
-                MethodInfo validating = typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance);
                 var e = new CancelEventArgs();
                 resX.Text = "1600";
-                validating.Invoke(resX, new object[] { e });
+                Launcher.Raise(resX, "OnValidating", e);
                 Assert.False(e.Cancel);
                 resX.Text = "16OO";
-                validating.Invoke(resX, new object[] { e });
+                Launcher.Raise(resX, "OnValidating", e);
                 Assert.True(e.Cancel);
                 Assert.Contains(Launcher.Text("ValidationError"), l.Messages);
             }
@@ -190,7 +188,6 @@ namespace PC_Launcher.Tests
         {
             using (var l = new Launcher())
             {
-                string input = File.ReadAllText(l.InputIni);
                 Command jump = Launcher.Command("Jump");
                 jump.PrimaryBinding.AssignedKey = "";
                 l.Click("btn_Save");
