@@ -99,7 +99,7 @@ namespace PC_Launcher
 			{
 				// 0xA0, 0xA2 and 0xA4 are the left-hand Shift, Control and Alt virtual-key codes;
 				// anything not read as left falls back to the right-hand key.
-				if ((GetKeyState(0xA0) & 0x100) == 0x100)
+				if ((GetKeyState(0xA0) & 0x8000) == 0x8000)
 				{
 					r = Keys.LShiftKey;
 				}
@@ -110,7 +110,7 @@ namespace PC_Launcher
 			}
 			else if (e.KeyCode == Keys.ControlKey)
 			{
-				if ((GetKeyState(0xA2) & 0x100) == 0x100)
+				if ((GetKeyState(0xA2) & 0x8000) == 0x8000)
 				{
 					r = Keys.LControlKey;
 				}
@@ -121,7 +121,7 @@ namespace PC_Launcher
 			}
 			else if (e.KeyCode == Keys.Menu)
 			{
-				if ((GetKeyState(0xA4) & 0x100) == 0x100)
+				if ((GetKeyState(0xA4) & 0x8000) == 0x8000)
 				{
 					r = Keys.LMenu;
 				}
