@@ -199,7 +199,7 @@ namespace PC_Launcher
                 {
                     placmeentIndex = i;
                 }
-                if (line.ToLower().Contains("command=\"" + command.ToLower() + "\""))
+                if (j < bindings.Count && line.ToLower().Contains("command=\"" + command.ToLower() + "\""))
                 {
                     if (bindings[j] == "")
                     {

@@ -79,6 +79,17 @@ namespace PC_Launcher.Tests
                 {
                     Assert.Equal("W", Launcher.Command("MoveForward").PrimaryBinding.AssignedKey);
                 }
+                // A command whose lines hold no key keeps them, and the other swap is still written.
+                using (var l = new Launcher(root =>
+                {
+                    string ini = Path.Combine(root, "UDKGame/Config/UDKInput.ini");
+                    File.WriteAllText(ini, File.ReadAllText(ini).Replace("Name=\"A\",Command=\"StrafeLeft\"", "Name=\"\",Command=\"StrafeLeft\"").Replace("Name=\"Left\",Command=\"StrafeLeft\"", "Name=\"\",Command=\"StrafeLeft\""));
+                }))
+                {
+                    Assert.DoesNotContain(Launcher.Text("InputIniError"), l.Messages);
+                    Assert.Contains("Bindings=(Name=\"Z\",Command=\"MoveForward\")", File.ReadAllLines(l.InputIni));
+                    Assert.Equal(2, File.ReadAllLines(l.InputIni).Count(line => line == "Bindings=(Name=\"\",Command=\"StrafeLeft\")"));
+                }
             }
             finally
             {
