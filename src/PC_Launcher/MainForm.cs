@@ -778,9 +778,9 @@ namespace PC_Launcher
             uint cFonts = 0;
             AddFontMemResourceEx(fontPtr, (uint)fontData.Length, IntPtr.Zero, ref cFonts);
 
+            // GDI+ reads the font from this memory for as long as the collection lives, so it is not
+            // freed.
             fontCollection.AddMemoryFont(fontPtr, dataLength);
-
-            Marshal.FreeCoTaskMem(fontPtr);
 
             if (fontCollection.Families.Length < 0)
                 throw new InvalidOperationException("No font familiy found when loading font");
