@@ -31,10 +31,9 @@ namespace PC_Launcher
 
         public static LoadedFonts Fonts;
         /// <summary>
-        /// A relative path, so it resolves against the current working directory rather than the
-        /// launcher's folder.
+        /// In the launcher's own folder, whatever the working directory.
         /// </summary>
-        private String PrefFile = "launcher.pref";
+        private String PrefFile = Path.Combine(Application.StartupPath, "launcher.pref");
         private ConfigFile InputFile;
         private ConfigFile EngineFile;
 
