@@ -597,6 +597,7 @@ namespace PC_Launcher
                 }
             }
             ((TextBox)(sender)).BackColor = prevBackColor;
+            cif.Dispose();
         }
 
         private void btn_Launch_Click(object sender, EventArgs e)
