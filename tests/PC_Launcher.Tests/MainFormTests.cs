@@ -87,8 +87,9 @@ namespace PC_Launcher.Tests
                 }))
                 {
                     Assert.DoesNotContain(Launcher.Text("InputIniError"), l.Messages);
-                    Assert.Contains("Bindings=(Name=\"Z\",Command=\"MoveForward\")", File.ReadAllLines(l.InputIni));
-                    Assert.Equal(2, File.ReadAllLines(l.InputIni).Count(line => line == "Bindings=(Name=\"\",Command=\"StrafeLeft\")"));
+                    string[] input = File.ReadAllLines(l.InputIni);
+                    Assert.Contains("Bindings=(Name=\"Z\",Command=\"MoveForward\")", input);
+                    Assert.Equal(2, input.Count(line => line == "Bindings=(Name=\"\",Command=\"StrafeLeft\")"));
                 }
             }
             finally
