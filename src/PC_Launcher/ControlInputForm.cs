@@ -25,13 +25,13 @@ namespace PC_Launcher
 		static ControlInputForm()
 		{
 			//get the enum values and names, once.
-			Array paths = Enum.GetValues(typeof(Keys));
+			Array values = Enum.GetValues(typeof(Keys));
 			string[] names = Enum.GetNames(typeof(Keys));
 			//Fill ControlsMap with enum name pairs.
-			for (int i = 0; i < paths.Length; i++) {
+			for (int i = 0; i < values.Length; i++) {
 				// Keys has several names sharing one value, so Add would throw on the second; the
 				// Contains check keeps the first name and skips the rest.
-				if (!ControlsMap.Contains((Keys)paths.GetValue(i))) ControlsMap.Add((Keys)paths.GetValue(i), names[i]);
+				if (!ControlsMap.Contains((Keys)values.GetValue(i))) ControlsMap.Add((Keys)values.GetValue(i), names[i]);
 			}
 			//except for these. Add them manually. . .
 			ControlsMap[Keys.D0] = "Zero";
@@ -97,9 +97,8 @@ namespace PC_Launcher
 			Keys r = e.KeyCode;
 			if (e.KeyCode == Keys.ShiftKey)
 			{
-				// 0xA0, 0xA2 and 0xA4 are the left-hand Shift, Control and Alt virtual-key codes;
-				// anything not read as left falls back to the right-hand key.
-				if ((GetKeyState(0xA0) & 0x8000) == 0x8000)
+				// Anything not read as the left-hand key falls back to the right-hand key.
+				if ((GetKeyState((int)Keys.LShiftKey) & 0x8000) == 0x8000)
 				{
 					r = Keys.LShiftKey;
 				}
@@ -110,7 +109,7 @@ namespace PC_Launcher
 			}
 			else if (e.KeyCode == Keys.ControlKey)
 			{
-				if ((GetKeyState(0xA2) & 0x8000) == 0x8000)
+				if ((GetKeyState((int)Keys.LControlKey) & 0x8000) == 0x8000)
 				{
 					r = Keys.LControlKey;
 				}
@@ -121,7 +120,7 @@ namespace PC_Launcher
 			}
 			else if (e.KeyCode == Keys.Menu)
 			{
-				if ((GetKeyState(0xA4) & 0x8000) == 0x8000)
+				if ((GetKeyState((int)Keys.LMenu) & 0x8000) == 0x8000)
 				{
 					r = Keys.LMenu;
 				}
