@@ -190,14 +190,14 @@ namespace PC_Launcher
         {
 
             int j = 0;
-            int placmeentIndex = -1;
+            int placementIndex = -1;
 
             for (int i = 0; i < FileLines.Length; i++)
             {
                 string line = FileLines[i];
                 if (line.Contains("[Engine.PlayerInput]"))
                 {
-                    placmeentIndex = i;
+                    placementIndex = i;
                 }
                 if (j < bindings.Count && line.ToLower().Contains("command=\"" + command.ToLower() + "\""))
                 {
@@ -209,7 +209,7 @@ namespace PC_Launcher
                     {
                         FileLines[i] = FormatBindingLine(command, bindings[j]);
                     }
-                    placmeentIndex = i;
+                    placementIndex = i;
                     j++;
                     if (j >= bindings.Count)
                         return;
@@ -223,13 +223,13 @@ namespace PC_Launcher
             // [Engine.PlayerInput] line when it has none. With neither they are appended at the end.
             for (int k = j; k < bindings.Count; k++)
             { 
-                if (placmeentIndex == -1)
+                if (placementIndex == -1)
                 {
                     copylines.Add(FormatBindingLine(command, bindings[k]));
                 }
                 else
                 {
-                    copylines.Insert(++placmeentIndex, FormatBindingLine(command, bindings[k]));
+                    copylines.Insert(++placementIndex, FormatBindingLine(command, bindings[k]));
                 }
              }
 

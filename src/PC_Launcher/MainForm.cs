@@ -240,7 +240,7 @@ namespace PC_Launcher
             try
             {
                 InputFile = new ConfigFile(RootPath + "UDKGame\\Config\\UDKInput.ini");
-                ReadInputIniConfiguartions(InputFile);
+                ReadInputIniConfigurations(InputFile);
             }
             catch
             {
@@ -255,7 +255,7 @@ namespace PC_Launcher
             try
             {
                 EngineFile = new ConfigFile(RootPath + "UDKGame\\Config\\UDKEngine.ini");
-                ReadEngineIniConfiguation(EngineFile);
+                ReadEngineIniConfiguration(EngineFile);
             }
             catch
             {
@@ -271,7 +271,7 @@ namespace PC_Launcher
             try
             {
                 EngineFile = new ConfigFile(RootPath + "UDKGame\\Config\\UDKEngine.ini");
-                ReadDungeonDefIniConfiguation(EngineFile);
+                ReadDungeonDefIniConfiguration(EngineFile);
             }
             catch
             {
@@ -283,16 +283,16 @@ namespace PC_Launcher
 
             return true;
         }
-        private void ReadDungeonDefIniConfiguation(ConfigFile configFile)
+        private void ReadDungeonDefIniConfiguration(ConfigFile configFile)
         {
             // 2 is High, 1 is Medium, 0 is Low; a missing key counts as High. Any other value
             // leaves the radio buttons as they are.
-            int ddGraphicsQuailty = configFile.GetConfigValueInt("GraphicsQualityMode", 2);
-            if (ddGraphicsQuailty == 2)
+            int ddGraphicsQuality = configFile.GetConfigValueInt("GraphicsQualityMode", 2);
+            if (ddGraphicsQuality == 2)
                 this.RB_High.Checked = true;
-            else if (ddGraphicsQuailty == 1)
+            else if (ddGraphicsQuality == 1)
                 this.RB_Medium.Checked = true;
-            else if (ddGraphicsQuailty == 0)
+            else if (ddGraphicsQuality == 0)
                 this.RB_Low.Checked = true;
         }
 
@@ -314,7 +314,7 @@ namespace PC_Launcher
             }
         }
 
-        private void ReadEngineIniConfiguation(ConfigFile configFile)
+        private void ReadEngineIniConfiguration(ConfigFile configFile)
         {
             // Missing keys fall back to 1280x720, which selects that preset.
             UpdateResControls(configFile.GetConfigValueInt("ResX", 1280), configFile.GetConfigValueInt("ResY", 720));
@@ -356,7 +356,7 @@ namespace PC_Launcher
             }
         }
 
-        private void ReadInputIniConfiguartions(ConfigFile configFile)
+        private void ReadInputIniConfigurations(ConfigFile configFile)
         {
             // Read Checkboxes
             foreach (Control con in this.GB_GamepadSettings.Controls)
@@ -504,7 +504,7 @@ namespace PC_Launcher
 
         private void UpdateDunDefIniConfiguration(ConfigFile configFile)
         {
-            // Uses the same 2/1/0 scale that ReadDungeonDefIniConfiguation reads.
+            // Uses the same 2/1/0 scale that ReadDungeonDefIniConfiguration reads.
             int gmode = RB_High.Checked ? 2 : RB_Medium.Checked ? 1 : 0;
             configFile.SetConfigValue("GraphicsQualityMode", gmode);
         }
@@ -891,9 +891,9 @@ namespace PC_Launcher
             try
             {
                 ConfigFile defaultSettingsFile = new ConfigFile(PrefFile);
-                ReadInputIniConfiguartions(defaultSettingsFile);
-                ReadEngineIniConfiguation(defaultSettingsFile);
-                ReadDungeonDefIniConfiguation(defaultSettingsFile);
+                ReadInputIniConfigurations(defaultSettingsFile);
+                ReadEngineIniConfiguration(defaultSettingsFile);
+                ReadDungeonDefIniConfiguration(defaultSettingsFile);
             }
             catch
             {
